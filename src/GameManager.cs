@@ -534,6 +534,7 @@ public class GameManager : MonoBehaviour
 		gtenbtn = 0f;
 		currentHealthNEW = 1000f;
 		MAX_HEALTH = 1000f;
+		bestScore = PlayerPrefs.GetInt("bestScore");
 		// SW and SH are read once, when the fields are initialised, so the layout does not follow
 		// a later change in screen size or rotation.
 		rectZoom = new Rect(SW * 0.85f, SH * 0.38f, SW * 0.15f, SW * 0.15f);
@@ -1056,10 +1057,11 @@ public class GameManager : MonoBehaviour
 
 	/// <summary>
 	/// Casts from viewport (0.5, 0.52), slightly above centre, in line with the raised crosshair;
-	/// it does nothing if nothing is hit.
+	/// each call is one shot and spends one round, and nothing else happens if nothing is hit.
 	/// </summary>
 	public virtual void OnColliderHit()
 	{
+		playerGunBurst--;
 		Ray ray = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.52f, 0f));
 		if (!Physics.Raycast(ray, out hit))
 		{
@@ -1175,6 +1177,7 @@ public class GameManager : MonoBehaviour
 			{
 				muzzleFlash_1.enabled = true;
 			}
+			Invoke("muzzle_stop", 0.15f);
 			hitEnemy6();
 		}
 		else if (tag == "Enemy7")
@@ -1207,9 +1210,9 @@ public class GameManager : MonoBehaviour
 		else if (tag == "TowerEnemy")
 		{
 			// This branch shows the flash even while the scope is on, and the flash is switched
-			// off by "stop_r" after 3 s rather than by muzzle_stop.
+			// off by muzzle_stop after 3 s.
 			muzzleFlash_1.enabled = true;
-			Invoke("stop_r", 3f);
+			Invoke("muzzle_stop", 3f);
 			hitTowerEnemy();
 		}
 		else if (tag == "HeliEnmies")
