@@ -132,7 +132,7 @@ namespace UnityEngine
 
 		public Camera camera => gameObject.GetComponent<Camera>();
 
-		public Animation animation => gameObject.GetComponent<Animation>();
+		public Animation animation => gameObject.animation;
 	}
 
 	public class MonoBehaviour : Component
@@ -249,11 +249,16 @@ namespace UnityEngine
 				float along = Vector3.Dot(toCentre, ray.direction);
 				float apartSquared = Vector3.Dot(toCentre, toCentre) - along * along;
 				float inside = collider.radius * collider.radius - apartSquared;
-				if (along < 0f || inside < 0f || along - (float)System.Math.Sqrt(inside) >= nearest)
+				if (along < 0f || inside < 0f)
 				{
 					continue;
 				}
-				nearest = along - (float)System.Math.Sqrt(inside);
+				float distance = along - (float)System.Math.Sqrt(inside);
+				if (distance >= nearest)
+				{
+					continue;
+				}
+				nearest = distance;
 				hitInfo.collider = collider;
 				hitInfo.point = ray.origin + ray.direction * nearest;
 			}
