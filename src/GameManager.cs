@@ -924,6 +924,7 @@ public class GameManager : MonoBehaviour
 			Time.timeScale = 1f;
 			isPause = false;
 			isSnipper = false;
+			score = 0;
 			PlayButtonSound();
 			enemycounter = 0;
 			helicounter = 0;
@@ -1221,6 +1222,7 @@ public class GameManager : MonoBehaviour
 			Invoke("muzzle_stop", 0.15f);
 			HitHeliEnemy();
 			bloodEffect = (GameObject)Instantiate(bloodSplash, hit.point, transform.rotation);
+			UnityEngine.Object.Destroy(bloodEffect, 1f);
 		}
 		else if (tag == "Container")
 		{
