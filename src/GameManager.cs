@@ -540,7 +540,7 @@ public class GameManager : MonoBehaviour
 		rectZoom = new Rect(SW * 0.85f, SH * 0.38f, SW * 0.15f, SW * 0.15f);
 		// Font sizes are set in proportion to screen height so the text scales across devices;
 		// e.g. at SH = 720, 0.09 gives 64 px.
-		texting.fontSize = (int)((float)Screen.height * 0.09f);
+		texting.fontSize = (int)(Screen.height * 0.09f);
 		soundRestart = false;
 		btnHealthWidth = SH * 0.332f;
 		btnHealthHeight = SH * 0.043f;
@@ -595,7 +595,7 @@ public class GameManager : MonoBehaviour
 	{
 		if (Input.touchCount > 0)
 		{
-			for (int i = 0; i < (Input.touches).Length; i++)
+			for (int i = 0; i < Input.touches.Length; i++)
 			{
 				// Zoom toggles only when a touch ends or is cancelled inside rectZoom, so holding
 				// a finger on the button does not flip the scope every frame.
@@ -657,7 +657,6 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	public virtual void OnDeath()
 	{
-		bool active = true;
 		// Time is frozen one second later, which lets death effects play before the game stops.
 		Invoke("stopp", 1f);
 		chkforgamegui = true;
@@ -712,15 +711,15 @@ public class GameManager : MonoBehaviour
 			Invoke("muzzle_stop", 0f);
 			StartCoroutine(Load());
 		}
-		if (gamebtn_4 == active)
+		if (gamebtn_4)
 		{
 			restartbtnfun();
 		}
-		if (gamebtn_4d == active)
+		if (gamebtn_4d)
 		{
 			restartbtnfundeath();
 		}
-		if (gamebtn_5 == active)
+		if (gamebtn_5)
 		{
 			menubtnfun();
 		}
@@ -748,10 +747,9 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool active = true;
 		// Reuses the last stored raycast hit, so it acts on whichever collider OnColliderHit hit
 		// most recently.
-		if (hitbullet == active)
+		if (hitbullet)
 		{
 			hitEnemy3();
 		}
@@ -816,11 +814,11 @@ public class GameManager : MonoBehaviour
 				Application.LoadLevel(Application.loadedLevel);
 			}
 		}
-		Style.fontSize = (int)((float)Screen.height * 0.028f);
-		Style_a.fontSize = (int)((float)Screen.height * 0.037f);
-		Style_b.fontSize = (int)((float)Screen.height * 0.06f);
-		Style_c.fontSize = (int)((float)Screen.height * 0.06f);
-		Style_d.fontSize = (int)((float)Screen.height * 0.065f);
+		Style.fontSize = (int)(Screen.height * 0.028f);
+		Style_a.fontSize = (int)(Screen.height * 0.037f);
+		Style_b.fontSize = (int)(Screen.height * 0.06f);
+		Style_c.fontSize = (int)(Screen.height * 0.06f);
+		Style_d.fontSize = (int)(Screen.height * 0.065f);
 		if (!chkforgamegui && !isPause)
 		{
 			GUI.Button(new Rect(SW - SH * 0.237f, SH * 0.45f, SH * 0.25f, SH * 0.25f), texSnipper, guiSkin.customStyles[10]);
@@ -839,7 +837,7 @@ public class GameManager : MonoBehaviour
 		// OnColliderHit.
 		if (!(currentHealthNEW <= 0f) && !isSnipper && !chkforgamegui)
 		{
-			GUI.DrawTexture(new Rect((SW - (float)(targetPointer.width / 3)) / 2f, (SH - (float)targetPointer.height / 1.75f) / 2f, (float)(targetPointer.width / 3), (float)(targetPointer.height / 3)), targetPointer);
+			GUI.DrawTexture(new Rect((SW - targetPointer.width / 3) / 2f, (SH - targetPointer.height / 1.75f) / 2f, targetPointer.width / 3, targetPointer.height / 3), targetPointer);
 		}
 		if (!isPause && !chkforgamegui && GUI.Button(new Rect(SW - SW * 0.985f, SH * 0.02f, SH * 0.12f, SH * 0.12f), string.Empty, guiSkin.customStyles[8]))
 		{
@@ -868,15 +866,15 @@ public class GameManager : MonoBehaviour
 		{
 			OnDeath();
 		}
-		if (gamebtn_2 == active)
+		if (gamebtn_2)
 		{
 			pausebtnfun();
 		}
-		if (gamebtn_6 == active)
+		if (gamebtn_6)
 		{
 			nextbtnfun();
 		}
-		if (gamebtn_7 == active)
+		if (gamebtn_7)
 		{
 			backbtnfun();
 		}
@@ -901,7 +899,6 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	public virtual void DrawPauseDialog()
 	{
-		bool active = true;
 		Time.timeScale = 0f;
 		GUI.DrawTexture(new Rect(0f, 0f, SW, SH), texBG);
 		GUI.DrawTexture(new Rect((SW - SW * 0.8f) / 2f, (SH - SW * 0.8f * 470f / 900f) / 2f, SW * 0.8f, SW * 0.8f * 470f / 900f), pauseTex);
@@ -949,15 +946,15 @@ public class GameManager : MonoBehaviour
 			StartCoroutine(Load());
 			Application.LoadLevel(Application.loadedLevel);
 		}
-		if (gamebtn_1 == active)
+		if (gamebtn_1)
 		{
 			resumebtnfun();
 		}
-		if (gamebtn_8 == active)
+		if (gamebtn_8)
 		{
 			menupausebtnfun();
 		}
-		if (gamebtn_9 == active)
+		if (gamebtn_9)
 		{
 			restartpausebtnfun();
 		}
@@ -982,7 +979,6 @@ public class GameManager : MonoBehaviour
 	/// </summary>
 	public virtual void DrawGamePlayGUI()
 	{
-		bool active = true;
 		if (isSnipper && !chkforgamegui)
 		{
 			camera.fieldOfView = 10f;
@@ -1014,7 +1010,7 @@ public class GameManager : MonoBehaviour
 		{
 			return;
 		}
-		if (gamebtn_10 == active)
+		if (gamebtn_10)
 		{
 			texSnipperbtnfun();
 		}
