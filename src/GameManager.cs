@@ -532,8 +532,8 @@ public class GameManager : MonoBehaviour
 		geightbtn = 0f;
 		gninebtn = 0f;
 		gtenbtn = 0f;
-		currentHealthNEW = 1000f;
-		MAX_HEALTH = 1000f;
+		currentHealthNEW = INITIAL_HEALTH;
+		MAX_HEALTH = INITIAL_HEALTH;
 		bestScore = PlayerPrefs.GetInt("bestScore");
 		// SW and SH are read once, when the fields are initialised, so the layout does not follow
 		// a later change in screen size or rotation.
@@ -674,7 +674,7 @@ public class GameManager : MonoBehaviour
 		// Buttons keep a 240:80 aspect ratio; at SW = 1280 each is 256 x 85.3.
 		if (GUI.Button(new Rect((SW - SW * 0.2f) / 2f + SW * 0.15f, SH * 0.55f, SW * 0.2f, SW * 0.2f * 80f / 240f), string.Empty, guiSkin.customStyles[6]))
 		{
-			MAX_HEALTH = 1000f;
+			MAX_HEALTH = INITIAL_HEALTH;
 			gamebtn_4d = true;
 			// Pressed-state feedback: the flag makes restartbtnfundeath redraw an enlarged button
 			// until Time.time passes this deadline, which here lasts 0.01 s.
@@ -696,7 +696,7 @@ public class GameManager : MonoBehaviour
 		}
 		if (GUI.Button(new Rect((SW - SW * 0.2f) / 2f - SW * 0.15f, SH * 0.55f, SW * 0.2f, SW * 0.2f * 80f / 240f), string.Empty, guiSkin.customStyles[9]))
 		{
-			MAX_HEALTH = 1000f;
+			MAX_HEALTH = INITIAL_HEALTH;
 			gamebtn_5 = true;
 			gfifthbtn = Time.time + 0.01f;
 			Time.timeScale = 1f;
@@ -784,7 +784,7 @@ public class GameManager : MonoBehaviour
 				geightbtn = Time.time + 0.01f;
 				enemyHelifire_1 = 0;
 				dist = 0f;
-				MAX_HEALTH = 1000f;
+				MAX_HEALTH = INITIAL_HEALTH;
 				Time.timeScale = 1f;
 				isPause = false;
 				isSnipper = false;
@@ -803,7 +803,7 @@ public class GameManager : MonoBehaviour
 				enemyHelifire_1 = 0;
 				gninebtn = Time.time + 0.01f;
 				Time.timeScale = 1f;
-				MAX_HEALTH = 1000f;
+				MAX_HEALTH = INITIAL_HEALTH;
 				isSnipper = false;
 				score = 0;
 				isPause = false;
@@ -917,7 +917,7 @@ public class GameManager : MonoBehaviour
 			gamebtn_8 = true;
 			geightbtn = Time.time + 0.01f;
 			enemyHelifire_1 = 0;
-			MAX_HEALTH = 1000f;
+			MAX_HEALTH = INITIAL_HEALTH;
 			Time.timeScale = 1f;
 			isPause = false;
 			isSnipper = false;
@@ -936,7 +936,7 @@ public class GameManager : MonoBehaviour
 			enemyHelifire_1 = 0;
 			gninebtn = Time.time + 0.01f;
 			Time.timeScale = 1f;
-			MAX_HEALTH = 1000f;
+			MAX_HEALTH = INITIAL_HEALTH;
 			isSnipper = false;
 			score = 0;
 			isPause = false;
@@ -990,10 +990,10 @@ public class GameManager : MonoBehaviour
 		}
 		if (MAX_HEALTH == INITIAL_HEALTH)
 		{
-			currentHealthNEW = 1000f;
+			currentHealthNEW = INITIAL_HEALTH;
 			// Full health gives a base width of SH*0.332/1.23, drawn at double size; e.g. SH = 720
 			// gives 194.3, drawn as 388.7.
-			newBarWidth = SH * 0.332f / 1.23f * currentHealthNEW / 1000f;
+			newBarWidth = SH * 0.332f / 1.23f * currentHealthNEW / INITIAL_HEALTH;
 			print(RuntimeServices.op_Addition(string.Empty, currentHealthNEW));
 		}
 		else
