@@ -381,7 +381,7 @@ public class GameManager : MonoBehaviour
 
 	private float clockFGMaxWidth;
 
-	private float currentHealthNEW;
+	private float currentHealth;
 
 	private bool displayLabel;
 
@@ -532,7 +532,7 @@ public class GameManager : MonoBehaviour
 		geightbtn = 0f;
 		gninebtn = 0f;
 		gtenbtn = 0f;
-		currentHealthNEW = INITIAL_HEALTH;
+		currentHealth = INITIAL_HEALTH;
 		MAX_HEALTH = INITIAL_HEALTH;
 		bestScore = PlayerPrefs.GetInt("bestScore");
 		// SW and SH are read once, when the fields are initialised, so the layout does not follow
@@ -631,7 +631,7 @@ public class GameManager : MonoBehaviour
 		}
 		// Each frame the displayed health is overwritten with the shared static MAX_HEALTH, so
 		// other scripts change health through MAX_HEALTH, not this field.
-		currentHealthNEW = MAX_HEALTH;
+		currentHealth = MAX_HEALTH;
 		// Scheduled every frame, so the banner text is cleared 3.5 s after any frame and stays
 		// empty while the game is running.
 		Invoke("texting1", 3.5f);
@@ -835,7 +835,7 @@ public class GameManager : MonoBehaviour
 		// The crosshair width and height are a third of the texture size; its vertical offset uses
 		// height/1.75, which places it slightly above centre to match the ray cast in
 		// OnColliderHit.
-		if (!(currentHealthNEW <= 0f) && !isSnipper && !chkforgamegui)
+		if (!(currentHealth <= 0f) && !isSnipper && !chkforgamegui)
 		{
 			GUI.DrawTexture(new Rect((SW - targetPointer.width / 3) / 2f, (SH - targetPointer.height / 1.75f) / 2f, targetPointer.width / 3, targetPointer.height / 3), targetPointer);
 		}
@@ -851,14 +851,14 @@ public class GameManager : MonoBehaviour
 				isAdsPause = false;
 			}
 		}
-		if (isPause && !(currentHealthNEW <= 0f) && !chkforgamegui)
+		if (isPause && !(currentHealth <= 0f) && !chkforgamegui)
 		{
 			audio.Stop();
 			DrawPauseDialog();
 		}
 		// OnDeath is called on every GUI pass while health is 0 or less or the ammo runs out, so
 		// its buttons and labels stay live until a scene is loaded.
-		if (!(currentHealthNEW > 0f))
+		if (!(currentHealth > 0f))
 		{
 			OnDeath();
 		}
@@ -990,23 +990,23 @@ public class GameManager : MonoBehaviour
 		}
 		if (MAX_HEALTH == INITIAL_HEALTH)
 		{
-			currentHealthNEW = INITIAL_HEALTH;
+			currentHealth = INITIAL_HEALTH;
 			// Full health gives a base width of SH*0.332/1.23, drawn at double size; e.g. SH = 720
 			// gives 194.3, drawn as 388.7.
-			newBarWidth = SH * 0.332f / 1.23f * currentHealthNEW / INITIAL_HEALTH;
-			print(RuntimeServices.op_Addition(string.Empty, currentHealthNEW));
+			newBarWidth = SH * 0.332f / 1.23f * currentHealth / INITIAL_HEALTH;
+			print(RuntimeServices.op_Addition(string.Empty, currentHealth));
 		}
 		else
 		{
-			currentHealthNEW = MAX_HEALTH;
+			currentHealth = MAX_HEALTH;
 			// Below full health, the width is scaled by health/1020; e.g. 500 gives 0.49 * 194.3 =
 			// 95.3, drawn as 190.5.
-			newBarWidth = currentHealthNEW / 1020f * (SH * 0.332f / 1.23f);
+			newBarWidth = currentHealth / 1020f * (SH * 0.332f / 1.23f);
 		}
 		GUI.DrawTexture(new Rect(SW * 0.13f, SH * 0.014f, SH * 0.332f / 1.23f * 2f, SH * 0.1f), clockBG);
 		GUI.DrawTexture(new Rect(SW * 0.135f, SH * 0.04f, newBarWidth * 2f, SH * 17f / 231f), clockFG);
 		// No scope-button feedback is drawn while paused or dead.
-		if (isPause || !(currentHealthNEW > 0f))
+		if (isPause || !(currentHealth > 0f))
 		{
 			return;
 		}
