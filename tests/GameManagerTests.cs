@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, then the rules each job rests on, through GameManager in the
+// One test for each thing the level does, then the rules each rests on, through GameManager in the
 // scene that example/ loads and with its frame step. The engine's statics are shared, so tests run
 // one at a time, each on a fresh level.
 using System.Collections.Generic;
@@ -9,11 +9,11 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobTests
+public class GameManagerTests
 {
 	private GameManager game;
 
-	public JobTests()
+	public GameManagerTests()
 	{
 		PlayerPrefs.DeleteAll();
 		GameManager.score = 0;
@@ -69,7 +69,7 @@ public class JobTests
 		return Level.Place(tag, new Vector3(0f, 0f, 20f));
 	}
 
-	// Job 1
+	// Level start
 	[Fact]
 	public void StartResetsTheLevelAndTheFirstFrameDrawsTheHud()
 	{
@@ -87,7 +87,7 @@ public class JobTests
 		Assert.Equal(new[] { "clockBG", "clockFG", "texSnipper", "vehicleremainings", "08/08", "Distanceremainings", "250", "bulletsremainings", "200/200", "targetPointer", "guiSkin[8]" }, Drawn);
 	}
 
-	// Job 2
+	// Distance
 	[Fact]
 	public void DistanceFollowsTheVehicleRoundedAndStopsAtTenOrLess()
 	{
@@ -101,7 +101,7 @@ public class JobTests
 		Assert.Contains("10", Drawn);
 	}
 
-	// Job 3
+	// Scope
 	[Fact]
 	public void TapInTheZoomAreaTogglesTheScopeWithNoFlashOnShots()
 	{
@@ -125,7 +125,7 @@ public class JobTests
 		Assert.False(GameManager.isSnipper);
 	}
 
-	// Job 4
+	// Pause
 	[Fact]
 	public void PauseButtonAndEscapeShowTheDialogFreezeTimeAndResume()
 	{
@@ -151,7 +151,7 @@ public class JobTests
 		Assert.Contains("08/08", Drawn);
 	}
 
-	// Job 5
+	// Leave or restart from the pause dialog
 	[Fact]
 	public void MenuFromPauseStoresLevelnoAndAsksForTheMenu()
 	{
@@ -180,7 +180,7 @@ public class JobTests
 		Assert.Contains("200/200", Drawn);
 	}
 
-	// Job 6
+	// Shooting
 	[Theory]
 	[InlineData("Enemy1")]
 	[InlineData("Enemy2")]
@@ -276,7 +276,7 @@ public class JobTests
 		Assert.Equal(sound == null ? new string[0] : new[] { sound }, AudioSource.played);
 	}
 
-	// Job 7
+	// Remote kill
 	[Fact]
 	public void HitbulletKillsTheLastHitBodyOnce()
 	{
@@ -292,7 +292,7 @@ public class JobTests
 		Assert.Equal(1, GameManager.enemycounter);
 	}
 
-	// Job 8
+	// Game over
 	[Fact]
 	public void HealthOutShowsMissionFailedKeepsTheBestScoreAndRestarts()
 	{
@@ -333,7 +333,7 @@ public class JobTests
 		Assert.Equal(1, PlayerPrefs.GetInt("levelno"));
 	}
 
-	// Job 9
+	// Level complete
 	[Fact]
 	public void ArrivalWithLevelnoOneShowsLevelCompletedAndRestarts()
 	{
@@ -370,7 +370,7 @@ public class JobTests
 		Assert.Equal(1f, Time.timeScale);
 	}
 
-	// Job 10
+	// Reload
 	[Fact]
 	public void ReloadPlaysBothSoundsAndTheGunAndUsesOneReload()
 	{
@@ -380,7 +380,7 @@ public class JobTests
 		Assert.Equal(19, typeof(GameManager).GetField("countReload", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game));
 	}
 
-	// Job 11
+	// Sounds
 	[Fact]
 	public void VoiceLinesPlayAndExplosionOnlyWithSoundOn()
 	{
@@ -410,7 +410,7 @@ public class JobTests
 		Assert.Equal(new[] { "buttonclick", "buttonclick" }, AudioSource.played);
 	}
 
-	// Job 12
+	// Gun
 	[Fact]
 	public void GunAnimationAndMuzzleFlashFollowTheirCalls()
 	{
@@ -427,7 +427,7 @@ public class JobTests
 		Assert.False(game.muzzleFlash_1.enabled);
 	}
 
-	// Job 13
+	// Delayed smoke
 	[Fact]
 	public void FirstHeliEffctHitTurnsSmokeOnTwoSecondsLaterOnce()
 	{
@@ -443,7 +443,7 @@ public class JobTests
 		Assert.False(game.smokeEffect.activeSelf);
 	}
 
-	// Job 14
+	// Banner
 	[Fact]
 	public void BannerIsClearedThreeAndAHalfSecondsIn()
 	{
